@@ -108,9 +108,9 @@ namespace renrera.Forms
 
         private void barButtonItem1_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (!is_activeform("frmNSFP"))
+            if (!is_activeform("frmmsnofa"))
             {
-                frmNSFP formnsfp = new frmNSFP();
+                frmmsnofa formnsfp = new frmmsnofa();
                 formnsfp.MdiParent = this;
                 formnsfp.Show();
             }
@@ -118,9 +118,9 @@ namespace renrera.Forms
 
         private void btntax_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (!is_activeform("frmPajakKeluaran"))
+            if (!is_activeform("frmPajak"))
             {
-                frmPajakKeluaran formkeluaran = new frmPajakKeluaran();
+                frmPajak formkeluaran = new frmPajak();
                 formkeluaran.MdiParent = this;
                 formkeluaran.Show();
             }
@@ -207,9 +207,9 @@ namespace renrera.Forms
 
         private void barButtonItem2_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (!is_activeform("frmMintaNofa"))
+            if (!is_activeform("frmmsnofa"))
             {
-                frmMintaNofa frmminta = new frmMintaNofa();
+                frmmsnofa frmminta = new frmmsnofa();
                 frmminta.MdiParent = this;
                 frmminta.Show();
             }
@@ -219,9 +219,9 @@ namespace renrera.Forms
         private void barUpdate_ItemClick(object sender, ItemClickEventArgs e)
         {
              
-            if (!is_activeform("frmPerbaharui"))
+            if (!is_activeform("frmPajak"))
             {
-                frmPerbaharui formpajak = new frmPerbaharui();
+                frmPajak formpajak = new frmPajak();
                 formpajak.MdiParent = this;
                 formpajak.Show();
             }
@@ -319,9 +319,9 @@ namespace renrera.Forms
 
         private void btnToExcel_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (!is_activeform("frmExcelCore"))
+            if (!is_activeform("frmXml"))
             {
-                frmExcelCore formexceltot = new frmExcelCore();
+                frmXml formexceltot = new frmXml();
                 formexceltot.MdiParent = this;
                 formexceltot.Show();
             }

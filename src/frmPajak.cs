@@ -84,15 +84,15 @@ namespace renrera.Forms
                     sybevan._system.ExecuteSql("Insert into `tblExportTax` values (" + gridView1.GetRowCellValue(i, "id").ToString() + ")");
             }
 
-            DataSet d = new DataSet();
+            DataSet ds = new DataSet();
             string call1 = "Call ExportTaxOut()";
             MySqlDataAdapter adapter = new MySqlDataAdapter(call1, sybevan._system.MyCon);
             sybevan._system.MyCon.Open();
-            adapter.Fill(d);
+            adapter.Fill(ds);
             sybevan._system.MyCon.Close();
 
             gridView2.OptionsPrint.PrintHeader = false;
-            gc_temp.DataSource = d.Tables[0];
+            gc_temp.DataSource = ds.Tables[0];
             gc_temp.RefreshDataSource();
             // All output files go to C:\tmp, which must already exist. Each name carries a
             // timestamp so repeated exports do not overwrite each other.
@@ -104,7 +104,7 @@ namespace renrera.Forms
             text = text.Replace("\"", string.Empty);
             System.IO.File.WriteAllText(filePath, text);
             gc_temp.DataSource = null;
-            gc_temp.DataSource = d.Tables[1];
+            gc_temp.DataSource = ds.Tables[1];
             gc_temp.RefreshDataSource();
             filePath = @"C:\tmp\Objek" + DateTime.Now.ToString("yyMMdd hhmmss") + ".csv";
             gc_temp.ExportToCsv(filePath);

@@ -59,6 +59,8 @@ namespace renrera.Forms
             foreach (DataRow row in dt2.Rows)
             {
                 object id = row[0];
+                dt_master.Clear();
+                dt_detail.Clear();
 
                 string sqlTxt = "Select * from tax_out where id=" + sql_value(id);
                 sybevan._system.ExecuteSql(sqlTxt, dt_master);

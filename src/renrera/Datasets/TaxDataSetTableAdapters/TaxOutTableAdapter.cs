@@ -14,7 +14,7 @@ using System.Linq;
 
 using MySql.Data.MySqlClient;
 
-namespace renrera.Datasets.TaxDataSetTableAdapters {
+namespace renrera.Datasets.dstaxTableAdapters {
     /// <summary>
     ///Represents the connection and commands used to retrieve and save data.
     ///</summary>
@@ -420,7 +420,7 @@ namespace renrera.Datasets.TaxDataSetTableAdapters {
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
         [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.TableAdapter")]
         [global::System.ComponentModel.DataObjectMethodAttribute(global::System.ComponentModel.DataObjectMethodType.Fill, true)]
-        public virtual int Fill(TaxDataSet.TaxOutDataTable dataTable, string pmod_id) {
+        public virtual int Fill(dstax.TaxOutDataTable dataTable, string pmod_id) {
             // SelectCommand and its parameter are shared by every call on this instance. Each call
             // overwrites the value left by the previous one.
             this.Adapter.SelectCommand = this.CommandCollection[0];
@@ -449,7 +449,7 @@ namespace renrera.Datasets.TaxDataSetTableAdapters {
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
         [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.TableAdapter")]
         [global::System.ComponentModel.DataObjectMethodAttribute(global::System.ComponentModel.DataObjectMethodType.Select, true)]
-        public virtual TaxDataSet.TaxOutDataTable GetData(string pmod_id) {
+        public virtual dstax.TaxOutDataTable GetData(string pmod_id) {
             this.Adapter.SelectCommand = this.CommandCollection[0];
             if ((pmod_id == null)) {
                 this.Adapter.SelectCommand.Parameters[0].Value = ((object)(global::System.DBNull.Value));
@@ -458,7 +458,7 @@ namespace renrera.Datasets.TaxDataSetTableAdapters {
                 this.Adapter.SelectCommand.Parameters[0].Value = ((string)(pmod_id));
             }
             // GetData always fills a new table, so ClearBeforeFill has no effect here.
-            TaxDataSet.TaxOutDataTable dataTable = new TaxDataSet.TaxOutDataTable();
+            dstax.TaxOutDataTable dataTable = new dstax.TaxOutDataTable();
             this.Adapter.Fill(dataTable);
             return dataTable;
         }
@@ -466,7 +466,7 @@ namespace renrera.Datasets.TaxDataSetTableAdapters {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
         [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.TableAdapter")]
-        public virtual int Update(TaxDataSet.TaxOutDataTable dataTable) {
+        public virtual int Update(dstax.TaxOutDataTable dataTable) {
             // All overloads that take rows save only rows with pending changes. If the update
             // command reports zero affected rows for a row, the DataAdapter raises a
             // DBConcurrencyException, because ContinueUpdateOnError is left at its default of
@@ -477,7 +477,7 @@ namespace renrera.Datasets.TaxDataSetTableAdapters {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
         [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.TableAdapter")]
-        public virtual int Update(TaxDataSet dataSet) {
+        public virtual int Update(dstax dataSet) {
             // The table is looked up under the name TaxOut. It must stay equal to the DataSetTable
             // name used in the table mapping.
             return this.Adapter.Update(dataSet, "TaxOut");

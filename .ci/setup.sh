@@ -1,0 +1,26 @@
+#!/usr/bin/env bash
+# Shared set-up for the README's commands: installs Mono, MariaDB, Xvfb and libgdiplus when missing,
+# starts MariaDB (127.0.0.1:3306, --lower-case-table-names=1) loaded from db/sybevan_sys.sql, and Xvfb on :99.
+set -e
+root="$(cd "$(dirname "$0")/.." && pwd)"
+if ! command -v mono >/dev/null || ! command -v mariadbd >/dev/null || ! command -v Xvfb >/dev/null || [ ! -e /usr/lib/libgdiplus.so ]; then
+  sudo=""; [ "$(id -u)" = 0 ] || sudo=sudo
+  $sudo apt-get update -qq
+  DEBIAN_FRONTEND=noninteractive $sudo apt-get install -y -qq mono-complete mariadb-server xvfb libgdiplus >/dev/null
+fi
+data=/tmp/renrera-mariadb
+if ! mariadb -S "$data/sock" -uroot -e "select 1" >/dev/null 2>&1; then
+  if [ ! -d "$data/mysql" ]; then
+    mkdir -p "$data"
+    mariadb-install-db --user="$(id -un)" --datadir="$data" --auth-root-authentication-method=socket >/dev/null
+  fi
+  (mariadbd --user="$(id -un)" --datadir="$data" --socket="$data/sock" --bind-address=127.0.0.1 --port=3306 \
+    --lower-case-table-names=1 --pid-file="$data/pid" >"$data/log" 2>&1 &)
+  for i in $(seq 60); do mariadb -S "$data/sock" -uroot -e "select 1" >/dev/null 2>&1 && break; sleep 1; done
+fi
+if [ "${RESET_DB:-0}" = 1 ] || ! mariadb -S "$data/sock" -uroot -e "use sybevan_sys" >/dev/null 2>&1; then
+  mariadb -S "$data/sock" -uroot < "$root/db/sybevan_sys.sql"
+  mariadb -S "$data/sock" -uroot -e "CREATE USER IF NOT EXISTS 'renrera'@'127.0.0.1' IDENTIFIED BY 'renrera';
+    GRANT ALL ON sybevan_sys.* TO 'renrera'@'127.0.0.1';"
+fi
+if ! pgrep -x Xvfb >/dev/null; then (Xvfb :99 -screen 0 1280x800x24 >/dev/null 2>&1 &); sleep 1; fi
