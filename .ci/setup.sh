@@ -23,4 +23,4 @@ if [ "${RESET_DB:-0}" = 1 ] || ! mariadb -S "$data/sock" -uroot -e "use sybevan_
   mariadb -S "$data/sock" -uroot -e "CREATE USER IF NOT EXISTS 'renrera'@'127.0.0.1' IDENTIFIED BY 'renrera';
     GRANT ALL ON sybevan_sys.* TO 'renrera'@'127.0.0.1';"
 fi
-if ! pgrep -x Xvfb >/dev/null; then (Xvfb :99 -screen 0 1280x800x24 >/dev/null 2>&1 &); sleep 1; fi
+if [ ! -e /tmp/.X99-lock ]; then (Xvfb :99 -screen 0 1280x800x24 >/dev/null 2>&1 &); sleep 1; fi
