@@ -145,7 +145,7 @@ CREATE PROCEDURE UpdateTaxOut(IN pcor_id VARCHAR(2), IN puni_id VARCHAR(2), IN p
   INOUT pamt_dp_ppnbm DOUBLE, INOUT pref VARCHAR(250), INOUT pupdate_by VARCHAR(50), INOUT pupdate_dt DATETIME)
 BEGIN
   UPDATE tax_out SET npwp_id = pnpwp_id, cus_name = pcus_name, cus_address = pcus_address,
-    update_by = pupdate_by, date_upd = NOW()
+    update_by = IFNULL(pupdate_by, update_by), date_upd = NOW()
   WHERE cor_id = pcor_id AND uni_id = puni_id AND mod_id = pmod_id AND inv_id = pinv_id;
   SELECT nsfp_id, inv_date, npwp_id, cus_name, cus_address, amt_dpp, amt_ppn, amt_ppnbm, remark, dp_code,
     amt_dp_dpp, amt_dp_ppn, amt_dp_ppnbm, ref, update_by, date_upd
