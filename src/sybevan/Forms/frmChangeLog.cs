@@ -23,9 +23,10 @@ namespace sybevan.Forms
             gridView1.OptionsBehavior.Editable = false;
             Controls.Add(gridControl1);
             DataTable log = new DataTable();
-            _system.ExecuteSql("SELECT log_date AS Tanggal, version AS Versi, description AS Keterangan FROM sy_change_log " +
+            _system.ExecuteSql("SELECT DATE_FORMAT(log_date, '%d/%m/%Y') AS Tanggal, version AS Versi, description AS Keterangan FROM sy_change_log " +
                 "WHERE mod_id=@mod_id ORDER BY log_date DESC, id DESC", new object[][] { new object[] { "mod_id", modulId } }, log);
             gridControl1.DataSource = log;
+            gridView1.Columns["Keterangan"].Width = 600;
         }
     }
 }

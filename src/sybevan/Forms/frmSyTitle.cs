@@ -19,6 +19,8 @@ namespace sybevan.Forms
         private SimpleButton btnAdd = new SimpleButton();
         private CheckedListBox lstMenu = new CheckedListBox();
         private SimpleButton btnSaveMenu = new SimpleButton();
+        private PanelControl panelRight = new PanelControl();
+        private PanelControl panelAdd = new PanelControl();
         private DataTable titles = new DataTable();
         private DataTable menus = new DataTable();
 
@@ -29,7 +31,7 @@ namespace sybevan.Forms
             Text = "Jabatan";
             ClientSize = new System.Drawing.Size(640, 400);
             gridControl1.Name = "gridControl1";
-            gridControl1.SetBounds(8, 8, 360, 300);
+            gridControl1.Dock = DockStyle.Fill;
             gridControl1.MainView = gridView1;
             gridView1.GridControl = gridControl1;
             gridView1.OptionsBehavior.Editable = false;
@@ -40,15 +42,31 @@ namespace sybevan.Forms
             btnAdd.Text = "&Tambah";
             lstMenu.Name = "lstMenu";
             lstMenu.CheckOnClick = true;
+            lstMenu.Dock = DockStyle.Fill;
             btnSaveMenu.Name = "btnSaveMenu";
             btnSaveMenu.Text = "&Simpan Menu";
-            Controls.Add(new Label { Text = "Kode / Nama", Location = new System.Drawing.Point(8, 323), AutoSize = true });
-            txtTitleId.SetBounds(90, 320, 80, 22);
-            txtTitleName.SetBounds(175, 320, 120, 22);
-            btnAdd.SetBounds(300, 318, 68, 26);
-            lstMenu.SetBounds(380, 8, 250, 300);
-            btnSaveMenu.SetBounds(380, 318, 110, 26);
-            Controls.AddRange(new Control[] { gridControl1, txtTitleId, txtTitleName, btnAdd, lstMenu, btnSaveMenu });
+            btnSaveMenu.Dock = DockStyle.Bottom;
+            btnSaveMenu.Height = 28;
+            panelAdd.Dock = DockStyle.Top;
+            panelAdd.Height = 108;
+            panelAdd.Controls.Add(new Label { Text = "Kode", Location = new System.Drawing.Point(4, 7), AutoSize = true });
+            panelAdd.Controls.Add(new Label { Text = "Nama", Location = new System.Drawing.Point(4, 33), AutoSize = true });
+            panelAdd.Controls.Add(new Label { Text = "Menu Jabatan", Location = new System.Drawing.Point(4, 90), AutoSize = true });
+            txtTitleId.SetBounds(60, 4, 100, 22);
+            txtTitleName.SetBounds(60, 30, 200, 22);
+            btnAdd.SetBounds(60, 56, 80, 26);
+            panelAdd.Controls.AddRange(new Control[] { txtTitleId, txtTitleName, btnAdd });
+            panelRight.Dock = DockStyle.Right;
+            panelRight.Width = 270;
+            panelRight.Padding = new Padding(4);
+            panelRight.Controls.AddRange(new Control[] { lstMenu, btnSaveMenu, panelAdd });
+            Controls.AddRange(new Control[] { gridControl1, panelRight });
+            // The grid's columns, filled by the query's column names.
+            foreach (string column in new[] { "Kode", "Jabatan" })
+            {
+                titles.Columns.Add(column);
+            }
+            gridControl1.DataSource = titles;
             btnAdd.Click += btnAdd_Click;
             btnSaveMenu.Click += btnSaveMenu_Click;
 
@@ -64,15 +82,15 @@ namespace sybevan.Forms
         private void LoadTitles()
         {
             titles.Clear();
-            _system.ExecuteSql("SELECT tit_id, tit_name FROM sy_title ORDER BY tit_id", titles);
-            gridControl1.DataSource = titles;
+            _system.ExecuteSql("SELECT tit_id AS Kode, tit_name AS Jabatan FROM sy_title ORDER BY tit_id", titles);
+            gridControl1.RefreshDataSource();
             ShowMenus();
         }
 
         private string FocusedTitle()
         {
             DataRow row = gridView1.GetDataRow(gridView1.FocusedRowHandle);
-            return row == null ? null : row["tit_id"].ToString();
+            return row == null ? null : row["Kode"].ToString();
         }
 
         /// <summary>

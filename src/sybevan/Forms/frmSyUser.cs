@@ -17,6 +17,7 @@ namespace sybevan.Forms
         private TextBox txtPassword = new TextBox();
         private ComboBox cbTitle = new ComboBox();
         private SimpleButton btnAdd = new SimpleButton();
+        private PanelControl panelRight = new PanelControl();
         private DataTable users = new DataTable();
 
         public frmSyUser(string modulId)
@@ -25,7 +26,7 @@ namespace sybevan.Forms
             Text = "User";
             ClientSize = new System.Drawing.Size(640, 400);
             gridControl1.Name = "gridControl1";
-            gridControl1.SetBounds(8, 8, 620, 280);
+            gridControl1.Dock = DockStyle.Fill;
             gridControl1.MainView = gridView1;
             gridView1.GridControl = gridControl1;
             gridView1.OptionsBehavior.Editable = false;
@@ -37,18 +38,27 @@ namespace sybevan.Forms
             cbTitle.DropDownStyle = ComboBoxStyle.DropDownList;
             btnAdd.Name = "btnAdd";
             btnAdd.Text = "&Tambah";
-            int y = 300;
+            int y = 8;
             foreach (string caption in new[] { "User ID", "Nama", "Password", "Jabatan" })
             {
-                Controls.Add(new Label { Text = caption, Location = new System.Drawing.Point(8, y + 3), AutoSize = true });
-                y += 24;
+                panelRight.Controls.Add(new Label { Text = caption, Location = new System.Drawing.Point(8, y + 3), AutoSize = true });
+                y += 26;
             }
-            txtUserId.SetBounds(90, 300, 150, 22);
-            txtUserName.SetBounds(90, 324, 250, 22);
-            txtPassword.SetBounds(90, 348, 150, 22);
-            cbTitle.SetBounds(90, 372, 150, 22);
-            btnAdd.SetBounds(350, 370, 80, 26);
-            Controls.AddRange(new Control[] { gridControl1, txtUserId, txtUserName, txtPassword, cbTitle, btnAdd });
+            txtUserId.SetBounds(80, 8, 150, 22);
+            txtUserName.SetBounds(80, 34, 180, 22);
+            txtPassword.SetBounds(80, 60, 150, 22);
+            cbTitle.SetBounds(80, 86, 150, 22);
+            btnAdd.SetBounds(80, 116, 80, 26);
+            panelRight.Controls.AddRange(new Control[] { txtUserId, txtUserName, txtPassword, cbTitle, btnAdd });
+            panelRight.Dock = DockStyle.Right;
+            panelRight.Width = 270;
+            Controls.AddRange(new Control[] { gridControl1, panelRight });
+            // The grid's columns, filled by the query's column names.
+            foreach (string column in new[] { "User ID", "Nama", "Jabatan" })
+            {
+                users.Columns.Add(column);
+            }
+            gridControl1.DataSource = users;
             btnAdd.Click += btnAdd_Click;
 
             DataTable titles = new DataTable();
@@ -63,8 +73,7 @@ namespace sybevan.Forms
         private void LoadUsers()
         {
             users.Clear();
-            _system.ExecuteSql("SELECT use_id, use_name, tit_id FROM sy_user ORDER BY use_id", users);
-            gridControl1.DataSource = users;
+            _system.ExecuteSql("SELECT use_id AS `User ID`, use_name AS Nama, tit_id AS Jabatan FROM sy_user ORDER BY use_id", users);
         }
 
         private void btnAdd_Click(object sender, EventArgs e)
