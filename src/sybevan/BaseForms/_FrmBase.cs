@@ -47,7 +47,7 @@ namespace sybevan.BaseForms
             panelTools.Height = 34;
             controlNavigator.Location = new System.Drawing.Point(2, 2);
             panelTools.Controls.Add(controlNavigator);
-            int x = 200;
+            int x = 300;
             foreach (SimpleButton button in new[] { btnNew, btnEdit, btnDelete, btnRefresh })
             {
                 button.Location = new System.Drawing.Point(x, 4);
@@ -117,7 +117,9 @@ namespace sybevan.BaseForms
 
         protected virtual void actNew()
         {
-            _bindingSourceParent.AddNew();
+            // Mono's BindingSource.AddNew leaves Position on the old row, so the editors are moved
+            // to the new one here.
+            _bindingSourceParent.Position = _bindingSourceParent.IndexOf(_bindingSourceParent.AddNew());
             splitContainer.PanelVisibility = SplitPanelVisibility.Both;
         }
 
@@ -148,6 +150,9 @@ namespace sybevan.BaseForms
             try
             {
                 _bindingSourceParent.EndEdit();
+                // Mono's DataView announces a committed new row a second time, and the grid shows
+                // a blank row for it until its rows are read again.
+                _gridViewParent.GridControl.RefreshDataSource();
                 MyUpdateParent();
             }
             catch (Exception ex)

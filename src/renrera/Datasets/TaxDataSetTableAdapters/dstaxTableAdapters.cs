@@ -119,9 +119,14 @@ namespace renrera.Datasets.dstaxTableAdapters
             return FillTable(dataTable);
         }
 
+        /// <summary>
+        /// Inserts the added rows. Ranges are not edited (frmmsnofa's _allowUpdate), but Mono's
+        /// bindings write a combo box's unchanged text back when a form is activated, which leaves
+        /// a row marked modified with the same values.
+        /// </summary>
         public virtual int Update(dstax.MsNofaDataTable dataTable)
         {
-            return this.Adapter.Update(dataTable);
+            return this.Adapter.Update(dataTable.Select("", "", DataViewRowState.Added));
         }
     }
 
