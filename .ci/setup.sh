@@ -14,6 +14,8 @@ if ! mariadb -S "$data/sock" -uroot -e "select 1" >/dev/null 2>&1; then
     mkdir -p "$data"
     mariadb-install-db --user="$(id -un)" --datadir="$data" --auth-root-authentication-method=socket >/dev/null
   fi
+  # A MariaDB service that apt-get may have started holds the port; this instance takes its place.
+  (service mariadb stop || service mysql stop) >/dev/null 2>&1 || true
   (mariadbd --user="$(id -un)" --datadir="$data" --socket="$data/sock" --bind-address=127.0.0.1 --port=3306 \
     --lower-case-table-names=1 --pid-file="$data/pid" >"$data/log" 2>&1 &)
   for i in $(seq 60); do mariadb -S "$data/sock" -uroot -e "select 1" >/dev/null 2>&1 && break; sleep 1; done
