@@ -11,17 +11,6 @@ namespace renrera.Tests
     public class CoreFormsTests
     {
         /// <summary>
-        /// The main window, shown, with its tax-number warning timer stopped.
-        /// </summary>
-        internal static frmMain Main()
-        {
-            var main = new frmMain();
-            T.Get<Timer>(main, "timer1").Stop();
-            main.Show();
-            return main;
-        }
-
-        /// <summary>
         /// Clicks the ribbon item twice and returns the one MDI child it opened.
         /// </summary>
         static Form Open(frmMain main, string item, string formName)
@@ -63,7 +52,7 @@ namespace renrera.Tests
             T.Start();
             T.Sql("INSERT INTO sy_change_log (mod_id, log_date, version, description) VALUES " +
                 "('TX', '2027-01-15', '1.1.0', 'Excel baru'), ('GL', '2027-02-01', '9.0.0', 'Modul lain'), ('TX', '2026-06-01', '0.9.0', 'Awal')");
-            using (var main = Main())
+            using (var main = T.Main())
             {
                 Form log = Open(main, "btndokumentasi", "frmChangeLog");
                 Assert.Equal(new[] { "15/01/2027", "01/12/2026", "01/06/2026" }, Column(log, "Tanggal"));
@@ -75,7 +64,7 @@ namespace renrera.Tests
         public void Jabatan_adds_a_title_whose_menus_enable_the_ribbon_at_next_login()
         {
             T.Start();
-            using (var main = Main())
+            using (var main = T.Main())
             {
                 Form form = Open(main, "btnjabatan", "frmSyTitle");
                 T.Get<TextEdit>(form, "txtTitleId").Text = "GUDANG";
@@ -103,7 +92,7 @@ namespace renrera.Tests
             T.Start();
             T.Sql("INSERT INTO sy_title VALUES ('SALES', 'Sales')");
             T.Sql("INSERT INTO sy_title_menu VALUES ('SALES', 'TX', 'NOFA'), ('SALES', 'TX', 'USER'), ('SALES', 'GL', 'JURNAL')");
-            using (var main = Main())
+            using (var main = T.Main())
             {
                 Form form = OpenTitles(main, "SALES");
                 T.Get<TextEdit>(form, "txtTitleId").Text = "SALES";
@@ -123,7 +112,7 @@ namespace renrera.Tests
         public void User_adds_a_user_who_can_then_log_in()
         {
             T.Start();
-            using (var main = Main())
+            using (var main = T.Main())
             {
                 Form form = Open(main, "btnuser", "frmSyUser");
                 T.Get<TextEdit>(form, "txtUserId").Text = "budi";
@@ -142,7 +131,7 @@ namespace renrera.Tests
         public void User_refuses_missing_fields_and_a_taken_user_id()
         {
             T.Start();
-            using (var main = Main())
+            using (var main = T.Main())
             {
                 Form form = Open(main, "btnuser", "frmSyUser");
                 T.Get<TextEdit>(form, "txtUserId").Text = "admin";

@@ -30,9 +30,7 @@ namespace renrera.Tests
             Invoice("A", "INV-P1", "2026-12-05", "PT Maju Jaya", "01.111.222.3-444.000", null, 1000000, 110000, 200000, 22000);
             Invoice("B", "INV-P2", "2026-12-10", "Budi", "", null, 500000, 55000);
             Invoice("A", "INV-P3", "2026-11-20", "PT Lama", "02.222.333.4-555.000", "BATAL", 300000, 33000);
-            main = new frmMain();
-            T.Get<Timer>(main, "timer1").Stop();
-            main.Show();
+            main = T.Main();
             T.Get<DevExpress.XtraBars.BarItem>(main, "TaxOut").PerformClick();
             pajak = (frmPajak)main.MdiChildren.Single(f => f.Name == "frmPajak");
             view = T.Get<GridView>(pajak, "gridView1");

@@ -39,6 +39,17 @@ namespace renrera.Tests
             Assert.True(sybevan._system.Login("admin", "admin"));
         }
 
+        /// <summary>
+        /// The main window, shown, with its tax-number warning timer stopped.
+        /// </summary>
+        public static renrera.Forms.frmMain Main()
+        {
+            var main = new renrera.Forms.frmMain();
+            Get<Timer>(main, "timer1").Stop();
+            main.Show();
+            return main;
+        }
+
         public static void Sql(string sql, params object[] args)
         {
             using (var con = new MySqlConnection(ConnString))

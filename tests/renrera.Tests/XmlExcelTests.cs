@@ -49,7 +49,7 @@ namespace renrera.Tests
         {
             T.Start();
             File.Delete("output.xml");
-            using (var main = CoreFormsTests.Main())
+            using (var main = T.Main())
             {
                 T.Get<BarItem>(main, "xml").PerformClick();
             }
@@ -70,7 +70,7 @@ namespace renrera.Tests
             int second = Invoice("C", "X-002", "Budi", "", 12m, new object[] { "SV1", "Servis", 30000, 1, 0 });
             ExportList(first, second);
             File.Delete("TaxInvoiceBulk.xml");
-            using (var main = CoreFormsTests.Main())
+            using (var main = T.Main())
             {
                 T.Get<BarItem>(main, "barButtonItem3").PerformClick();
                 T.Get<BarItem>(main, "btnToExcel").PerformClick();
@@ -132,7 +132,7 @@ namespace renrera.Tests
             int second = Invoice("C", "E-002", "Andi", "", 12m, new object[] { "SV1", "Servis", 30000, 1, 0 });
             ExportList(first, second);
             File.Delete("EPPlus_excel.xlsx");
-            using (var main = CoreFormsTests.Main())
+            using (var main = T.Main())
             {
                 T.Get<BarItem>(main, "btnToExcel").PerformClick();
                 T.Get<SimpleButton>(main.MdiChildren.Single(f => f.Name == "frmXml"), "simpleButton1").PerformClick();
