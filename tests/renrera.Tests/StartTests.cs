@@ -16,7 +16,7 @@ namespace renrera.Tests
                 login.Show();
                 T.Get<TextBox>(login, "txtUserId").Text = user;
                 T.Get<TextBox>(login, "txtPassword").Text = password;
-                messages = T.Answering(() => T.Get<Control>(login, "btnLogin").GetType().GetMethod("PerformClick").Invoke(T.Get<Control>(login, "btnLogin"), null));
+                messages = T.Answering(() => T.Get<DevExpress.XtraEditors.SimpleButton>(login, "btnLogin").PerformClick());
                 return login.DialogResult;
             }
         }
