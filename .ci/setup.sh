@@ -25,4 +25,10 @@ if [ "${RESET_DB:-0}" = 1 ] || ! mariadb -S "$data/sock" -uroot -e "use sybevan_
   mariadb -S "$data/sock" -uroot -e "CREATE USER IF NOT EXISTS 'renrera'@'127.0.0.1' IDENTIFIED BY 'renrera';
     GRANT ALL ON sybevan_sys.* TO 'renrera'@'127.0.0.1';"
 fi
-if [ ! -e /tmp/.X99-lock ]; then (Xvfb :99 -screen 0 1280x800x24 >/dev/null 2>&1 &); sleep 1; fi
+# A lock file left by an Xvfb that no longer runs would keep a new one from starting.
+xpid=$(tr -d ' ' </tmp/.X99-lock 2>/dev/null || true)
+if [ -z "$xpid" ] || [ ! -d "/proc/$xpid" ]; then
+  rm -f /tmp/.X99-lock /tmp/.X11-unix/X99
+  (Xvfb :99 -screen 0 1280x800x24 >/tmp/renrera-xvfb.log 2>&1 &)
+  for i in $(seq 30); do [ -e /tmp/.X11-unix/X99 ] && break; sleep 1; done
+fi
