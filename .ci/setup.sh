@@ -28,7 +28,7 @@ fi
 # A lock file left by an Xvfb that no longer runs would keep a new one from starting.
 xpid=$(tr -d ' ' </tmp/.X99-lock 2>/dev/null || true)
 if [ -z "$xpid" ] || [ ! -d "/proc/$xpid" ]; then
-  rm -f /tmp/.X99-lock /tmp/.X11-unix/X99
+  rm -f /tmp/.X99-lock /tmp/.X11-unix/X99 || true
   (Xvfb :99 -screen 0 1280x800x24 >/tmp/renrera-xvfb.log 2>&1 &)
   for i in $(seq 30); do [ -e /tmp/.X11-unix/X99 ] && break; sleep 1; done
 fi
