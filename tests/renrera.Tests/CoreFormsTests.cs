@@ -32,11 +32,9 @@ namespace renrera.Tests
             return T.Answering(() => T.Get<SimpleButton>(form, button).PerformClick());
         }
 
-        static Form OpenTitles(frmMain main, string titleId)
+        static void FocusTitle(Form form, string titleId)
         {
-            Form form = Open(main, "btnjabatan", "frmSyTitle");
             T.Get<GridView>(form, "gridView1").FocusedRowHandle = System.Array.IndexOf(Column(form, "Kode"), titleId);
-            return form;
         }
 
         static void TickMenus(Form form, params string[] menuIds)
@@ -70,7 +68,7 @@ namespace renrera.Tests
                 T.Get<TextEdit>(form, "txtTitleId").Text = "GUDANG";
                 T.Get<TextEdit>(form, "txtTitleName").Text = "Kepala Gudang";
                 Assert.Empty(Click(form, "btnAdd"));
-                T.Get<GridView>(form, "gridView1").FocusedRowHandle = System.Array.IndexOf(Column(form, "Kode"), "GUDANG");
+                FocusTitle(form, "GUDANG");
                 Assert.Equal("Kepala Gudang", T.Get<GridView>(form, "gridView1").GetFocusedRowCellValue("Jabatan"));
                 Assert.Empty(T.Get<CheckedListBox>(form, "lstMenu").CheckedIndices.Cast<int>());
                 TickMenus(form, "NFP", "TOUT");
@@ -94,7 +92,8 @@ namespace renrera.Tests
             T.Sql("INSERT INTO sy_title_menu VALUES ('SALES', 'TX', 'NOFA'), ('SALES', 'TX', 'USER'), ('SALES', 'GL', 'JURNAL')");
             using (var main = T.Main())
             {
-                Form form = OpenTitles(main, "SALES");
+                Form form = Open(main, "btnjabatan", "frmSyTitle");
+                FocusTitle(form, "SALES");
                 T.Get<TextEdit>(form, "txtTitleId").Text = "SALES";
                 Assert.Equal(new[] { "Kode dan Nama Jabatan harus diisi!" }, Click(form, "btnAdd"));
                 T.Get<TextEdit>(form, "txtTitleName").Text = "Sales Lagi";

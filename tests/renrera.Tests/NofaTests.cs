@@ -58,9 +58,8 @@ namespace renrera.Tests
             T.Sql(Taken);
             try
             {
-                using (var main = new frmMain())
+                using (var main = T.Main())
                 {
-                    main.Show();
                     frmmsnofa form = Open(main, "barButtonItem1");
                     GridView view = T.Get<GridView>(form, "gridView1");
                     Assert.Equal(60L, view.GetRowCellValue(0, "sisa"));
@@ -92,9 +91,8 @@ namespace renrera.Tests
         public void Permintaan_NOFA_opens_the_same_screen_once()
         {
             T.Start();
-            using (var main = new frmMain())
+            using (var main = T.Main())
             {
-                main.Show();
                 frmmsnofa form = Open(main, "barButtonItem2");
                 Assert.Equal("Nomor Faktur Pajak", form.Text);
                 Assert.Same(form, Open(main, "barButtonItem1"));
@@ -108,9 +106,8 @@ namespace renrera.Tests
             T.Sql(Taken);
             try
             {
-                using (var main = new frmMain())
+                using (var main = T.Main())
                 {
-                    main.Show();
                     frmmsnofa form = Open(main, "barButtonItem1");
                     GridView view = T.Get<GridView>(form, "gridView1");
                     DataTable table = T.Get<renrera.Datasets.dstax>(form, "dstax").MsNofa;
@@ -177,12 +174,10 @@ namespace renrera.Tests
             T.Sql("UPDATE ws_sy_const SET value_int32 = 7 WHERE con_id = 'WARN_NEW_WO'");
             try
             {
-                using (var main = new frmMain())
+                using (var main = T.Main())
                 {
                     // Stopped while the window opens, then started right before the tick the test calls.
                     Timer timer = T.Get<Timer>(main, "timer1");
-                    timer.Stop();
-                    main.Show();
                     T.Pump();
                     const string refusal = "Semua Divisi harus diCheck-List terlebih dahulu!";
                     Form warn = null;
