@@ -26,7 +26,7 @@ if [ "${RESET_DB:-0}" = 1 ] || ! mariadb -S "$data/sock" -uroot -e "use sybevan_
     GRANT ALL ON sybevan_sys.* TO 'renrera'@'127.0.0.1';"
 fi
 # A lock file left by an Xvfb that no longer runs would keep a new one from starting.
-xpid=$(tr -d ' ' </tmp/.X99-lock 2>/dev/null || true)
+xpid=$(tr -d ' ' 2>/dev/null </tmp/.X99-lock || true)
 if [ -z "$xpid" ] || [ ! -d "/proc/$xpid" ]; then
   rm -f /tmp/.X99-lock /tmp/.X11-unix/X99 || true
   (Xvfb :99 -screen 0 1280x800x24 >/tmp/renrera-xvfb.log 2>&1 &)
