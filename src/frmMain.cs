@@ -148,31 +148,37 @@ namespace renrera.Forms
             }
 
 
-            // The shared connection is opened and closed within this tick; if the query throws,
-            // Close is not reached and the connection stays open.
+            // The shared connection is opened and closed within this tick; Close runs also when the
+            // query throws.
             sybevan._system.MyCon.Open();
-            MySql.Data.MySqlClient.MySqlCommand cmd = new MySql.Data.MySqlClient.MySqlCommand();
-            cmd.Connection = sybevan._system.MyCon;
-            cmd.CommandText = "SELECT value_int32 FROM ws_sy_const WHERE con_id='WARN_NEW_WO'";
-            object objVal = cmd.ExecuteScalar();
-
-            if (objVal != null)
+            try
             {
-                // A stored 0 turns the warning timer off for the rest of the session; nothing
-                // shown here starts it again.
-                if ((int)objVal == 0)
+                MySql.Data.MySqlClient.MySqlCommand cmd = new MySql.Data.MySqlClient.MySqlCommand();
+                cmd.Connection = sybevan._system.MyCon;
+                cmd.CommandText = "SELECT value_int32 FROM ws_sy_const WHERE con_id='WARN_NEW_WO'";
+                object objVal = cmd.ExecuteScalar();
+
+                if (objVal != null && objVal != DBNull.Value)
                 {
-                    timer1.Enabled = false;
-                }
-                else
-                {
-                    // The stored value is in seconds, e.g. 300 gives a 300000 ms interval. The
-                    // cast assumes the column comes back as a boxed int; a null result leaves the
-                    // interval unchanged.
-                    timer1.Interval = (int)objVal * 1000;
+                    // A stored 0 turns the warning timer off for the rest of the session; nothing
+                    // shown here starts it again.
+                    if ((int)objVal == 0)
+                    {
+                        timer1.Enabled = false;
+                    }
+                    else
+                    {
+                        // The stored value is in seconds, e.g. 300 gives a 300000 ms interval. The
+                        // cast assumes the column comes back as a boxed int; a missing row or a NULL
+                        // value leaves the interval unchanged.
+                        timer1.Interval = (int)objVal * 1000;
+                    }
                 }
             }
-            sybevan._system.MyCon.Close();
+            finally
+            {
+                sybevan._system.MyCon.Close();
+            }
         }
 
         private void btndokumentasi_ItemClick(object sender, ItemClickEventArgs e)

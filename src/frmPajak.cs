@@ -264,7 +264,7 @@ namespace renrera.Forms
 
         private void btnSimpan_Click(object sender, EventArgs e)
         {
-            actSave();
+            if (!actSave()) return;
             splitContainerControl1.PanelVisibility = DevExpress.XtraEditors.SplitPanelVisibility.Panel1;
         }
 
@@ -283,6 +283,7 @@ namespace renrera.Forms
         private void mnPerbaharui_Click(object sender, EventArgs e)
         {
             DataRow dr = gridView1.GetDataRow(gridView1.FocusedRowHandle);
+            if (dr == null) return;
             // The stored procedure recalculates the focused invoice on the server and records the
             // current user.
             string sqlMerge = "CALL RecalTaxOut(" + dr["id"].ToString() + ",'" + sybevan._system.UserId + "')";
@@ -303,7 +304,7 @@ namespace renrera.Forms
             {
                 // The server's own error text is preferred. The driver message is shown only when
                 // GetErrMsg returns nothing.
-                string errMsg = new QueriesTableAdapter().GetErrMsg().ToString();
+                string errMsg = Convert.ToString(new QueriesTableAdapter().GetErrMsg());
                 if (String.IsNullOrEmpty(errMsg))
                 {
                     errMsg = ex.Message.ToString();
@@ -315,7 +316,7 @@ namespace renrera.Forms
         private void batalToolStripMenuItem_Click(object sender, EventArgs e)
         {
             DataRow dr = gridView1.GetDataRow(gridView1.FocusedRowHandle);
-            if (dr["id"] == null)
+            if (dr == null || dr["id"] == null)
             {
                 return;
             }
@@ -345,7 +346,7 @@ namespace renrera.Forms
                 }
                 catch (MySqlException ex)
                 {
-                    string errMsg = new QueriesTableAdapter().GetErrMsg().ToString();
+                    string errMsg = Convert.ToString(new QueriesTableAdapter().GetErrMsg());
                     if (String.IsNullOrEmpty(errMsg))
                     {
                         errMsg = ex.Message.ToString();
@@ -395,9 +396,10 @@ namespace renrera.Forms
                 MessageBox.Show(errMsg, "Update Gagal", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 ((DataRowView)taxOutBindingSource.Current).Row.RowError = errMsg;
             }
-            catch (DBConcurrencyException)
+            catch (DBConcurrencyException dbEx)
             {
                 retVal = false;
+                MessageBox.Show(dbEx.Message, "Update Gagal", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (ConstraintException cs)
             {
@@ -423,7 +425,7 @@ namespace renrera.Forms
                 sybevan._system.MyCon.Open();
 
                 MySqlCommand cmd = new MySqlCommand("CALL GetErrMsg()", sybevan._system.MyCon);
-                errMsg = (string)cmd.ExecuteScalar();
+                errMsg = Convert.ToString(cmd.ExecuteScalar());
                 if (errMsg == null || errMsg == string.Empty)
                 {
                     errMsg = myEx.Message.ToString();

@@ -74,9 +74,9 @@ namespace renrera.Forms
             if (e.Column == this.colCheck)
             {
                 if (e.IsGetData)
-                    e.Value = IsRowSelected(e.ListSourceRowIndex);
+                    e.Value = IsRowSelected(_view.GetRowHandle(e.ListSourceRowIndex));
                 else
-                    SelectRow(e.ListSourceRowIndex, (bool)e.Value);
+                    SelectRow(_view.GetRowHandle(e.ListSourceRowIndex), (bool)e.Value);
             }
         }
 

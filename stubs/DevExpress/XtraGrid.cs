@@ -469,6 +469,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int RowCount => Manager?.Count ?? 0;
         public object GetRow(int rowHandle) => rowHandle >= 0 && rowHandle < RowCount ? Manager.List[rowHandle] : null;
         public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row;
+        /// <summary>Sorting reorders the bound list itself, so a list source index is already the row handle.</summary>
+        public int GetRowHandle(int listSourceRowIndex) => listSourceRowIndex;
 
         /// <summary>0-based index of the focused list row; int.MinValue when there are no rows.</summary>
         public int FocusedRowHandle

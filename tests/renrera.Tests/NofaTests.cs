@@ -201,6 +201,13 @@ namespace renrera.Tests
                     Assert.Equal(7000, timer.Interval);
                     Assert.True(timer.Enabled);
 
+                    // A NULL WARN_NEW_WO leaves the timer as it is and closes the shared connection.
+                    T.Sql("UPDATE ws_sy_const SET value_int32 = NULL WHERE con_id = 'WARN_NEW_WO'");
+                    T.Answering(() => T.Call(main, "timer1_Tick", timer, EventArgs.Empty), dialog => { Tick(dialog, 0); Tick(dialog, 1); dialog.Close(); });
+                    Assert.Equal(7000, timer.Interval);
+                    Assert.True(timer.Enabled);
+                    Assert.Equal(ConnectionState.Closed, sybevan._system.MyCon.State);
+
                     T.Sql("UPDATE ws_sy_const SET value_int32 = 0 WHERE con_id = 'WARN_NEW_WO'");
                     bool[] shown = null;
                     seen = T.Answering(() => T.Call(main, "timer1_Tick", timer, EventArgs.Empty),

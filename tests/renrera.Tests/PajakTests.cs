@@ -159,6 +159,15 @@ namespace renrera.Tests
             Assert.Equal(SplitPanelVisibility.Panel1, split.PanelVisibility);
             DataRow saved = T.Query("SELECT cus_name, cus_address, update_by FROM tax_out WHERE inv_id = 'INV-P2'").Rows[0];
             Assert.Equal(new object[] { "CV Budi Makmur", "Jl. Baru 9", "admin" }, saved.ItemArray);
+
+            // Another user deleted the invoice meanwhile: the save is refused and the panel stays open.
+            T.Call(pajak, "mnRevisi_Click", null, EventArgs.Empty);
+            T.Sql("DELETE FROM tax_out WHERE inv_id = 'INV-P2'");
+            T.Get<TextEdit>(pajak, "cus_nameTextEdit").EditValue = "CV Lain";
+            pajak.ValidateChildren();
+            var messages = T.Answering(() => T.Call(pajak, "btnSimpan_Click", null, EventArgs.Empty));
+            Assert.Single(messages);
+            Assert.Equal(SplitPanelVisibility.Panel2, split.PanelVisibility);
         }
 
         [Fact]
