@@ -37,7 +37,7 @@ namespace renrera.Forms
                     String _id = "|" + barItem.Tag.ToString().Trim() + "|";
                     //---USER PRIVILEGES--------
 
-                    if ((sybevan._system.userMenuCollection.Contains(_id) == false) && barItem.GetType().ToString().ToString() != "DevExpress.XtraBars.BarSubItem")
+                    if ((sybevan._system.userMenuCollection.Contains(_id) == false) && barItem.GetType().ToString() != "DevExpress.XtraBars.BarSubItem")
                     {
                         barItem.Enabled = false;
                     }
@@ -85,7 +85,7 @@ namespace renrera.Forms
         {
             foreach (Form t in xtraTabbedMdiManager1.MdiParent.MdiChildren)
             {
-                if (t.Name.ToString() == frmName)
+                if (t.Name == frmName)
                 {
                     t.Activate();
                     return true;

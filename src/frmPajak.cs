@@ -41,7 +41,7 @@ namespace renrera.Forms
             }
             if (dtAwal.EditValue != null)
             {
-                string date1 = dtAwal.Text.ToString();
+                string date1 = dtAwal.Text;
                 // The date editors use the mask dd/MM/yyyy, so the text is cut by position into
                 // yyyy-MM-dd for MySQL. For example, "05/11/2023" becomes "2023-11-05". A
                 // different display mask would break these offsets.
@@ -50,7 +50,7 @@ namespace renrera.Forms
             }
             if (dtAkhir.EditValue != null)
             {
-                string date2 = dtAkhir.Text.ToString();
+                string date2 = dtAkhir.Text;
                 date2 = date2.Substring(6, 4) + "-" + date2.Substring(3, 2) + "-" + date2.Substring(0, 2);
                 filter += " AND date(inv_date) <= '" + date2 + "'";
             }
@@ -165,11 +165,10 @@ namespace renrera.Forms
                 TaxInvoice h = new TaxInvoice();
                 DateTime dt = Convert.ToDateTime(tb1.Rows[0]["inv_date"]);
                 h.TaxInvoiceDate = new DateTime(dt.Year, dt.Month, dt.Day);
-                decimal ppn = default(decimal);
                 // per_ppn arrives with a comma decimal, so the comma is swapped for a dot before
                 // an invariant-culture parse. Without this, "11,00" would not compare equal to
                 // 11.00.
-                ppn = Convert.ToDecimal(tb1.Rows[0]["per_ppn"].ToString().Replace(",", "."), CultureInfo.InvariantCulture);
+                decimal ppn = Convert.ToDecimal(tb1.Rows[0]["per_ppn"].ToString().Replace(",", "."), CultureInfo.InvariantCulture);
                 // Transaction code 04 is used only when the rate is exactly 11; every other rate
                 // gives 01.
                 h.TrxCode = ppn == 11.00M ? "04" : "01";
@@ -211,8 +210,7 @@ namespace renrera.Forms
                 h.Baris = Convert.ToInt32(tb1.Rows[0]["id"]);
                 h.TanggalFaktur = dt;
                 h.JenisFaktur = "Normal";
-                decimal ppn = default(decimal);
-                ppn = Convert.ToDecimal(tb1.Rows[0]["per_ppn"].ToString().Replace(",", "."), CultureInfo.InvariantCulture);
+                decimal ppn = Convert.ToDecimal(tb1.Rows[0]["per_ppn"].ToString().Replace(",", "."), CultureInfo.InvariantCulture);
                 h.KodeTransaksi = ppn == 11.00M ? "04" : "01";
                 h.Referensi = tb1.Rows[0]["ref"].ToString();
                 h.IdTkuPenjual = npwp + "000000";
@@ -307,9 +305,9 @@ namespace renrera.Forms
                 string errMsg = Convert.ToString(new QueriesTableAdapter().GetErrMsg());
                 if (String.IsNullOrEmpty(errMsg))
                 {
-                    errMsg = ex.Message.ToString();
+                    errMsg = ex.Message;
                 }
-                MessageBox.Show(errMsg.ToString(), "Informasi", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(errMsg, "Informasi", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 
@@ -349,9 +347,9 @@ namespace renrera.Forms
                     string errMsg = Convert.ToString(new QueriesTableAdapter().GetErrMsg());
                     if (String.IsNullOrEmpty(errMsg))
                     {
-                        errMsg = ex.Message.ToString();
+                        errMsg = ex.Message;
                     }
-                    MessageBox.Show(errMsg.ToString(), "Informasi", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(errMsg, "Informasi", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
         }
@@ -428,7 +426,7 @@ namespace renrera.Forms
                 errMsg = Convert.ToString(cmd.ExecuteScalar());
                 if (errMsg == null || errMsg == string.Empty)
                 {
-                    errMsg = myEx.Message.ToString();
+                    errMsg = myEx.Message;
                 }
             }
             catch (MySqlException xEx)
@@ -450,10 +448,8 @@ namespace renrera.Forms
 
         public string valid_npwp(string nonpwp)
         {
-            string npwp = "";
-            npwp = Regex.Replace(nonpwp, @"[^0-9]", "");
-            int len = npwp.Length;
-            if (len < 16) npwp = "0" + npwp;
+            string npwp = Regex.Replace(nonpwp, @"[^0-9]", "");
+            if (npwp.Length < 16) npwp = "0" + npwp;
             return npwp;
         }
 

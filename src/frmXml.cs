@@ -20,12 +20,11 @@ namespace renrera.Forms
         /// </summary>
         public string valid_npwp(string nonpwp)
         {
-            string valid_npwp2 = "";
-            valid_npwp2 = System.Text.RegularExpressions.Regex.Replace(nonpwp, "[^0-9]", "");
-            if (valid_npwp2.Length < 16)
-                return valid_npwp2 = "0" + valid_npwp2;
+            string npwp = System.Text.RegularExpressions.Regex.Replace(nonpwp, "[^0-9]", "");
+            if (npwp.Length < 16)
+                return "0" + npwp;
             else
-                return valid_npwp2;
+                return npwp;
         }
 
         /// <summary>
