@@ -111,43 +111,43 @@ namespace renrera.Forms
 
             TaxInvoiceBulk xml = new TaxInvoiceBulk();
 
-            DataTable t = new DataTable();
+            DataTable sy_const_dt = new DataTable();
             // The seller NPWP is taken from the first row of sy_const, normalised the same way as
             // buyer numbers, and used for both the XML and the Excel file.
-            sybevan._system.ExecuteSql("Select npwp from sy_const limit 1", t);
-            string npwp = valid_npwp(t.Rows[0][0].ToString());
+            sybevan._system.ExecuteSql("Select npwp from sy_const limit 1", sy_const_dt);
+            string npwp = valid_npwp(sy_const_dt.Rows[0][0].ToString());
 
-            DataTable tb0 = new DataTable();
-            sybevan._system.ExecuteSql("Select id from tblexporttax", tb0);
-            DataTable tb1 = new DataTable();
-            DataTable tb2 = new DataTable();
-            List<TaxInvoice> li0 = new List<TaxInvoice>();
-            foreach (DataRow r in tb0.Rows)
+            DataTable dt_ids = new DataTable();
+            sybevan._system.ExecuteSql("Select id from tblexporttax", dt_ids);
+            DataTable dt_master = new DataTable();
+            DataTable dt_detail = new DataTable();
+            List<TaxInvoice> invoices = new List<TaxInvoice>();
+            foreach (DataRow r in dt_ids.Rows)
             {
-                tb1.Clear();
-                tb2.Clear();
+                dt_master.Clear();
+                dt_detail.Clear();
                 object id = r[0];
                 // The header is read again with status IS NULL. Detail lines with zero quantity
                 // are left out of the XML.
                 string sqlHeader = "Select * from tax_out where id=" + id.ToString() + " and status IS NULL";
-                sybevan._system.ExecuteSql(sqlHeader, tb1);
+                sybevan._system.ExecuteSql(sqlHeader, dt_master);
                 string sqlDetail = "Select * from tax_out_c where id=" + id.ToString() + " and qty <> 0";
-                sybevan._system.ExecuteSql(sqlDetail, tb2);
-                List<GoodService> li2 = new List<GoodService>();
-                foreach (DataRow dr in tb2.Rows)
+                sybevan._system.ExecuteSql(sqlDetail, dt_detail);
+                List<GoodService> goods = new List<GoodService>();
+                foreach (DataRow dr in dt_detail.Rows)
                 {
                     GoodService a = new GoodService();
                     // Goods/service flag. Division E always gives B, and divisions A and B always
                     // give A. Any other division gives B when the item code contains "Sub Order"
                     // or "SV1", and A otherwise.
-                    a.Opt = tb1.Rows[0]["mod_id"].ToString() == "E" ? "B" : (tb1.Rows[0]["mod_id"].ToString() == "A" || tb1.Rows[0]["mod_id"].ToString() == "B") ? "A" : (dr["item_code"].ToString().Contains("Sub Order") || dr["item_code"].ToString().Contains("SV1")) ? "B" : "A";
+                    a.Opt = dt_master.Rows[0]["mod_id"].ToString() == "E" ? "B" : (dt_master.Rows[0]["mod_id"].ToString() == "A" || dt_master.Rows[0]["mod_id"].ToString() == "B") ? "A" : (dr["item_code"].ToString().Contains("Sub Order") || dr["item_code"].ToString().Contains("SV1")) ? "B" : "A";
                     // The item code depends on the division. In division A it depends on whether
                     // per_ppn reads exactly "11,00" as text, in the comma-decimal form it arrives
                     // in. Otherwise the code follows the flag computed above.
-                    a.Code = tb1.Rows[0]["mod_id"].ToString() == "A" ? tb1.Rows[0]["per_ppn"].ToString() == "11,00" ? "870400" : "870300" : tb1.Rows[0]["mod_id"].ToString() == "E" ? "000000" : a.Opt == "A" ? "870800" : "200104";
+                    a.Code = dt_master.Rows[0]["mod_id"].ToString() == "A" ? dt_master.Rows[0]["per_ppn"].ToString() == "11,00" ? "870400" : "870300" : dt_master.Rows[0]["mod_id"].ToString() == "E" ? "000000" : a.Opt == "A" ? "870800" : "200104";
                     a.Name = dr["item_name"].ToString();
                     // The unit code follows the same division and flag rules as the item code.
-                    a.Unit = tb1.Rows[0]["mod_id"].ToString() == "A" ? "UM.0018" : tb1.Rows[0]["mod_id"].ToString() == "E" ? "UM.0033" : a.Opt == "A" ? "UM.0021" : "UM.0030";
+                    a.Unit = dt_master.Rows[0]["mod_id"].ToString() == "A" ? "UM.0018" : dt_master.Rows[0]["mod_id"].ToString() == "E" ? "UM.0033" : a.Opt == "A" ? "UM.0021" : "UM.0030";
                     a.Price = Convert.ToDecimal(dr["amt"]);
                     a.Qty = Convert.ToDecimal(dr["qty"]);
                     a.TotalDiscount = Convert.ToDecimal(dr["amt_disc"]);
@@ -155,99 +155,99 @@ namespace renrera.Forms
                     // The other tax base is scaled to the fixed 12 rate and rounded to a whole
                     // number. For example, a base of 1,200,000 at per_ppn 11 gives 1,200,000 × 11
                     // / 12 = 1,100,000.
-                    a.OtherTaxBase = Math.Round(a.TaxBase * Convert.ToDecimal(tb1.Rows[0]["per_ppn"]) / 12, 0);
+                    a.OtherTaxBase = Math.Round(a.TaxBase * Convert.ToDecimal(dt_master.Rows[0]["per_ppn"]) / 12, 0);
                     a.VATRate = 12;
                     a.VAT = Convert.ToDecimal(dr["amt_ppn"]);
                     a.STLGRate = 0;
                     a.STLG = 0;
-                    li2.Add(a);
+                    goods.Add(a);
                 }
                 TaxInvoice h = new TaxInvoice();
-                DateTime dt = Convert.ToDateTime(tb1.Rows[0]["inv_date"]);
+                DateTime dt = Convert.ToDateTime(dt_master.Rows[0]["inv_date"]);
                 h.TaxInvoiceDate = new DateTime(dt.Year, dt.Month, dt.Day);
                 // per_ppn arrives with a comma decimal, so the comma is swapped for a dot before
                 // an invariant-culture parse. Without this, "11,00" would not compare equal to
                 // 11.00.
-                decimal ppn = Convert.ToDecimal(tb1.Rows[0]["per_ppn"].ToString().Replace(",", "."), CultureInfo.InvariantCulture);
+                decimal ppn = Convert.ToDecimal(dt_master.Rows[0]["per_ppn"].ToString().Replace(",", "."), CultureInfo.InvariantCulture);
                 // Transaction code 04 is used only when the rate is exactly 11; every other rate
                 // gives 01.
                 h.TrxCode = ppn == 11.00M ? "04" : "01";
-                h.RefDesc = tb1.Rows[0]["ref"].ToString();
+                h.RefDesc = dt_master.Rows[0]["ref"].ToString();
                 // The seller and buyer IDTKU values are the 16-digit NPWP followed by six zeros.
                 h.SellerIDTKU = npwp + "000000";
                 h.BuyerDocument = "TIN";
-                h.BuyerTin = valid_npwp(tb1.Rows[0]["npwp_id"].ToString());
+                h.BuyerTin = valid_npwp(dt_master.Rows[0]["npwp_id"].ToString());
                 // BuyerDocument is always "TIN" here, so the document number is always "-".
                 h.BuyerDocumentNumber = h.BuyerDocument == "TIN" ? "-" : h.BuyerTin;
-                h.BuyerName = tb1.Rows[0]["cus_name"].ToString();
-                h.BuyerAddress = tb1.Rows[0]["cus_address"].ToString();
+                h.BuyerName = dt_master.Rows[0]["cus_name"].ToString();
+                h.BuyerAddress = dt_master.Rows[0]["cus_address"].ToString();
                 h.BuyerIDTKU = h.BuyerTin + "000000";
-                h.ListOfGoodService = li2;
-                li0.Add(h);
+                h.ListOfGoodService = goods;
+                invoices.Add(h);
             }
             xml.TIN = npwp;
-            xml.ListOfTaxInvoice = li0;
+            xml.ListOfTaxInvoice = invoices;
             XDocument x = xml.ToXml();
             x.Save(@"C:\tmp\Xml" + DateTime.Now.ToString("yyMMdd hhmmss") + ".xml");
 
             FakturBulk excel = new FakturBulk();
-            List<FakturHeader> li1 = new List<FakturHeader>();
+            List<FakturHeader> fakturs = new List<FakturHeader>();
             // The Excel pass reads each id again without the status and quantity filters. It can
             // therefore list detail lines that the XML leaves out.
-            foreach (DataRow r in tb0.Rows)
+            foreach (DataRow r in dt_ids.Rows)
             {
-                tb1.Clear();
-                tb2.Clear();
+                dt_master.Clear();
+                dt_detail.Clear();
                 object id = r[0];
                 string sqlHeader = "Select * from tax_out where id=" + id.ToString();
-                sybevan._system.ExecuteSql(sqlHeader, tb1);
+                sybevan._system.ExecuteSql(sqlHeader, dt_master);
                 string sqlDetail = "Select * from tax_out_c where id=" + id.ToString();
-                sybevan._system.ExecuteSql(sqlDetail, tb2);
+                sybevan._system.ExecuteSql(sqlDetail, dt_detail);
                 FakturHeader h = new FakturHeader();
-                DateTime dt = Convert.ToDateTime(tb1.Rows[0]["inv_date"]);
+                DateTime dt = Convert.ToDateTime(dt_master.Rows[0]["inv_date"]);
                 // Baris is the invoice id. Each detail row gets the same id, because it comes from
                 // the tax_out_c rows with that id, and this is what ties the two sheets together.
-                h.Baris = Convert.ToInt32(tb1.Rows[0]["id"]);
+                h.Baris = Convert.ToInt32(dt_master.Rows[0]["id"]);
                 h.TanggalFaktur = dt;
                 h.JenisFaktur = "Normal";
-                decimal ppn = Convert.ToDecimal(tb1.Rows[0]["per_ppn"].ToString().Replace(",", "."), CultureInfo.InvariantCulture);
+                decimal ppn = Convert.ToDecimal(dt_master.Rows[0]["per_ppn"].ToString().Replace(",", "."), CultureInfo.InvariantCulture);
                 h.KodeTransaksi = ppn == 11.00M ? "04" : "01";
-                h.Referensi = tb1.Rows[0]["ref"].ToString();
+                h.Referensi = dt_master.Rows[0]["ref"].ToString();
                 h.IdTkuPenjual = npwp + "000000";
                 h.JenisIdPembeli = "TIN";
-                h.NPWPNIKPembeli = valid_npwp(tb1.Rows[0]["npwp_id"].ToString());
+                h.NPWPNIKPembeli = valid_npwp(dt_master.Rows[0]["npwp_id"].ToString());
                 h.NegaraPembeli = "IDN";
                 h.NomorDokumenPembeli = h.JenisIdPembeli == "TIN" ? "-" : h.NPWPNIKPembeli;
-                h.NamaPembeli = tb1.Rows[0]["cus_name"].ToString();
-                h.AlamatPembeli = tb1.Rows[0]["cus_address"].ToString();
+                h.NamaPembeli = dt_master.Rows[0]["cus_name"].ToString();
+                h.AlamatPembeli = dt_master.Rows[0]["cus_address"].ToString();
                 h.IdTkuPembeli = h.NPWPNIKPembeli + "000000";
-                List<DetailFaktur> li2 = new List<DetailFaktur>();
-                foreach (DataRow dr in tb2.Rows)
+                List<DetailFaktur> details = new List<DetailFaktur>();
+                foreach (DataRow dr in dt_detail.Rows)
                 {
                     DetailFaktur d = new DetailFaktur();
                     d.Baris = Convert.ToInt32(dr["id"]);
                     // These classification rules must stay the same as the XML block above, or the
                     // two files will disagree.
-                    d.BarangJasa = tb1.Rows[0]["mod_id"].ToString() == "E" ? "B" : (tb1.Rows[0]["mod_id"].ToString() == "A" || tb1.Rows[0]["mod_id"].ToString() == "B") ? "A" : (dr["item_code"].ToString().Contains("Sub Order") || dr["item_code"].ToString().Contains("SV1")) ? "B" : "A";
-                    d.KodeBarangJasa = tb1.Rows[0]["mod_id"].ToString() == "A" ? tb1.Rows[0]["per_ppn"].ToString() == "11,00" ? "870400" : "870300" : tb1.Rows[0]["mod_id"].ToString() == "E" ? "000000" : d.BarangJasa == "A" ? "870800" : "200104";
+                    d.BarangJasa = dt_master.Rows[0]["mod_id"].ToString() == "E" ? "B" : (dt_master.Rows[0]["mod_id"].ToString() == "A" || dt_master.Rows[0]["mod_id"].ToString() == "B") ? "A" : (dr["item_code"].ToString().Contains("Sub Order") || dr["item_code"].ToString().Contains("SV1")) ? "B" : "A";
+                    d.KodeBarangJasa = dt_master.Rows[0]["mod_id"].ToString() == "A" ? dt_master.Rows[0]["per_ppn"].ToString() == "11,00" ? "870400" : "870300" : dt_master.Rows[0]["mod_id"].ToString() == "E" ? "000000" : d.BarangJasa == "A" ? "870800" : "200104";
                     d.NamaBarangJasa = dr["item_name"].ToString();
-                    d.NamaSatuanUkur = tb1.Rows[0]["mod_id"].ToString() == "A" ? "UM.0018" : tb1.Rows[0]["mod_id"].ToString() == "E" ? "UM.0033" : d.BarangJasa == "A" ? "UM.0021" : "UM.0030";
+                    d.NamaSatuanUkur = dt_master.Rows[0]["mod_id"].ToString() == "A" ? "UM.0018" : dt_master.Rows[0]["mod_id"].ToString() == "E" ? "UM.0033" : d.BarangJasa == "A" ? "UM.0021" : "UM.0030";
                     d.HargaSatuan = Convert.ToDecimal(dr["amt"]);
                     d.JumlahBarangJasa = Convert.ToDecimal(dr["qty"]);
                     d.TotalDiskon = Convert.ToDecimal(dr["amt_disc"]);
                     d.DPP = Convert.ToDecimal(dr["amt_dpp"]);
-                    d.DPPNilaiLain = Math.Round(d.DPP * Convert.ToDecimal(tb1.Rows[0]["per_ppn"]) / 12, 0);
+                    d.DPPNilaiLain = Math.Round(d.DPP * Convert.ToDecimal(dt_master.Rows[0]["per_ppn"]) / 12, 0);
                     d.TarifPPN = 12;
                     d.PPN = Convert.ToDecimal(dr["amt_ppn"]);
                     d.TarifPPnBM = 0;
                     d.PPnBM = 0;
-                    li2.Add(d);
+                    details.Add(d);
                 }
-                h.ListOfDetailFaktur = li2;
-                li1.Add(h);
+                h.ListOfDetailFaktur = details;
+                fakturs.Add(h);
             }
             excel.TIN = npwp;
-            excel.ListOfFaktur = li1;
+            excel.ListOfFaktur = fakturs;
             GenerateExcel(excel, @"C:\tmp\Excel" + DateTime.Now.ToString("yyMMdd hhmmss") + ".xlsx");
             MessageBox.Show("Export Selesai.... \r\nCek Folder C:\\tmp\\");
         }

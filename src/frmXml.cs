@@ -46,16 +46,16 @@ namespace renrera.Forms
             sybevan._system.ExecuteSql("Select npwp from sy_const limit 1", sy_const_dt);
             // Expects sy_const to hold at least one row; the seller's TKU ID below is this number
             // followed by six zeros.
-            string tin0 = valid_npwp(sy_const_dt.Rows[0][0].ToString());
+            string tin = valid_npwp(sy_const_dt.Rows[0][0].ToString());
 
-            DataTable dt2 = new DataTable();
-            sybevan._system.ExecuteSql("Select id from tblexporttax", dt2);
+            DataTable dt_ids = new DataTable();
+            sybevan._system.ExecuteSql("Select id from tblexporttax", dt_ids);
 
             DataTable dt_master = new DataTable();
             DataTable dt_detail = new DataTable();
 
             List<TaxInvoice> taxs = new List<TaxInvoice>();
-            foreach (DataRow row in dt2.Rows)
+            foreach (DataRow row in dt_ids.Rows)
             {
                 object id = row[0];
                 dt_master.Clear();
@@ -114,14 +114,14 @@ namespace renrera.Forms
                 }
 
                 TaxInvoice ts = new TaxInvoice();
-                DateTime dt3 = Convert.ToDateTime(dt_master.Rows[0]["inv_date"]);
+                DateTime inv_date = Convert.ToDateTime(dt_master.Rows[0]["inv_date"]);
                 // Drops the time of day so only the calendar date is exported.
-                ts.TaxInvoiceDate = new DateTime(dt3.Year, dt3.Month, dt3.Day);
+                ts.TaxInvoiceDate = new DateTime(inv_date.Year, inv_date.Month, inv_date.Day);
                 // Transaction code "04" applies only when per_ppn reads exactly "11,00"; any other
                 // text gives "01".
                 ts.TrxCode = dt_master.Rows[0]["per_ppn"].ToString() == "11,00" ? "04" : "01";
                 ts.RefDesc = dt_master.Rows[0]["ref"].ToString();
-                ts.SellerIDTKU = tin0 + "000000";
+                ts.SellerIDTKU = tin + "000000";
                 // A customer name containing "PT" or "CV" is treated as a company with a tax
                 // number; anyone else gets a national ID and a 16-zero TIN.
                 ts.BuyerDocument = (dt_master.Rows[0]["cus_name"].ToString().Contains("PT") ||
@@ -136,7 +136,7 @@ namespace renrera.Forms
                 taxs.Add(ts);
             }
 
-            faktur.TIN = tin0;
+            faktur.TIN = tin;
             faktur.ListOfTaxInvoice = taxs;
 
             XDocument doc = faktur.ToXml();
@@ -237,14 +237,14 @@ namespace renrera.Forms
             FakturBulk faktur = new FakturBulk();
             DataTable sy_const_dt = new DataTable();
             sybevan._system.ExecuteSql("Select npwp from sy_const limit 1", sy_const_dt);
-            string tin0 = valid_npwp(sy_const_dt.Rows[0][0].ToString());
+            string tin = valid_npwp(sy_const_dt.Rows[0][0].ToString());
 
-            DataTable dt2 = new DataTable();
-            sybevan._system.ExecuteSql("Select id from tblexporttax", dt2);
+            DataTable dt_ids = new DataTable();
+            sybevan._system.ExecuteSql("Select id from tblexporttax", dt_ids);
 
             List<FakturHeader> taxs = new List<FakturHeader>();
 
-            foreach (DataRow row in dt2.Rows)
+            foreach (DataRow row in dt_ids.Rows)
             {
                 // New tables on each pass, so one invoice's rows never carry into the next.
                 DataTable dt_master = new DataTable();
@@ -258,15 +258,15 @@ namespace renrera.Forms
                 sybevan._system.ExecuteSql(detail_sqlstr, dt_detail);
 
                 FakturHeader ts = new FakturHeader();
-                DateTime dt3 = Convert.ToDateTime(dt_master.Rows[0]["inv_date"]);
+                DateTime inv_date = Convert.ToDateTime(dt_master.Rows[0]["inv_date"]);
                 // The invoice id becomes its row number, and each line's own id becomes its Baris.
                 // Both must convert to Int32.
                 ts.Baris = Convert.ToInt32(dt_master.Rows[0]["id"]);
-                ts.TanggalFaktur = dt3;
+                ts.TanggalFaktur = inv_date;
                 ts.JenisFaktur = "Normal";
                 ts.KodeTransaksi = dt_master.Rows[0]["per_ppn"].ToString() == "11,00" ? "04" : "01";
                 ts.Referensi = dt_master.Rows[0]["ref"].ToString();
-                ts.IdTkuPenjual = tin0 + "000000";
+                ts.IdTkuPenjual = tin + "000000";
 
                 ts.JenisIdPembeli = (dt_master.Rows[0]["cus_name"].ToString().Contains("PT") ||
                                     dt_master.Rows[0]["cus_name"].ToString().Contains("CV")) ? "TIN" : "National ID";
@@ -327,7 +327,7 @@ namespace renrera.Forms
                 taxs.Add(ts);
             }
 
-            faktur.TIN = tin0;
+            faktur.TIN = tin;
             faktur.ListOfFaktur = taxs;
             GenerateExcel(faktur, "EPPlus_excel.xlsx");
         }
