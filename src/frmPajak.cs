@@ -85,8 +85,7 @@ namespace renrera.Forms
             }
 
             DataSet ds = new DataSet();
-            string call1 = "Call ExportTaxOut()";
-            MySqlDataAdapter adapter = new MySqlDataAdapter(call1, sybevan._system.MyCon);
+            MySqlDataAdapter adapter = new MySqlDataAdapter("Call ExportTaxOut()", sybevan._system.MyCon);
             sybevan._system.MyCon.Open();
             adapter.Fill(ds);
             sybevan._system.MyCon.Close();
